@@ -1,0 +1,10 @@
+namespace VelveBex
+{
+    class ControlePrincipal
+    {
+        public ControlePrincipal()
+        {
+
+        }
+    }
+}
