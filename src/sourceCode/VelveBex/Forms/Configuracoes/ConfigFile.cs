@@ -81,7 +81,7 @@ namespace VelveBex.Forms.Configuracoes
                     
                     if (result == false)
                     {
-                        iTCform.newMessageInfo("Arquivo inválido", "Erro!\nEste arquivo foi modificado inapropriadamente e não pode ser reutilizado.", VelveBex.Controles.MessageInfo.Type.INFO);
+                        iTCform.newMessageInfo("Arquivo inválido", "Erro!\nEste arquivo foi modificado inapropriadamente e não pode ser reutilizado.", (int)VelveBex.Controles.MessageInfo.Type.INFO);
                         return null;
                     }
 
@@ -97,12 +97,12 @@ namespace VelveBex.Forms.Configuracoes
                 }
                 catch (CryptographicException ex)
                 {
-                    iTCform.newMessageInfo("Arquivo inválido", "Erro!\nArquivo não reconhecido.", VelveBex.Controles.MessageInfo.Type.INFO);
+                    iTCform.newMessageInfo("Arquivo inválido", "Erro!\nArquivo não reconhecido.", (int)VelveBex.Controles.MessageInfo.Type.INFO);
                     Console.Write(ex.StackTrace);
                 }
                 catch (XmlException ex)
                 {
-                    iTCform.newMessageInfo("Arquivo inválido", "Erro!\nArquivo não reconhecido.", VelveBex.Controles.MessageInfo.Type.INFO);
+                    iTCform.newMessageInfo("Arquivo inválido", "Erro!\nArquivo não reconhecido.", (int)VelveBex.Controles.MessageInfo.Type.INFO);
                     Console.Write(ex.StackTrace);
                 }
                 

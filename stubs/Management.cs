@@ -1,0 +1,66 @@
+// Stand-in de System.Management (WMI do Windows), que o Mono não implementa
+// (ManagementObjectSearcher.Get() lança NotImplementedException).
+// Responde apenas à consulta de Win32_SerialPort: um objeto por link da pasta by-id
+// (no Linux, /dev/serial/by-id; a variável VELVEBEX_BYID aponta outra pasta).
+using System.Collections.Generic;
+using System.IO;
+
+namespace System.Management
+{
+    public class ManagementException : Exception
+    {
+        public ManagementException(string message) : base(message) { }
+    }
+
+    public class ManagementObjectSearcher
+    {
+        private readonly string consulta;
+
+        public ManagementObjectSearcher(string queryString)
+        {
+            consulta = queryString;
+        }
+
+        public List<ManagementObject> Get()
+        {
+            if (consulta.IndexOf("Win32_SerialPort", StringComparison.OrdinalIgnoreCase) < 0)
+            {
+                throw new ManagementException("Classe inválida: " + consulta);
+            }
+            List<ManagementObject> portas = new List<ManagementObject>();
+            string pasta = Environment.GetEnvironmentVariable("VELVEBEX_BYID") ?? "/dev/serial/by-id";
+            if (Directory.Exists(pasta))
+            {
+                foreach (string link in Directory.GetFileSystemEntries(pasta))
+                {
+                    portas.Add(new ManagementObject(link));
+                }
+            }
+            return portas;
+        }
+    }
+
+    public class ManagementObject
+    {
+        private readonly string link;
+
+        public ManagementObject(string caminho)
+        {
+            link = caminho;
+        }
+
+        public object this[string propertyName]
+        {
+            get
+            {
+                switch (propertyName)
+                {
+                    case "Description": return Path.GetFileName(link);
+                    case "DeviceID": return link;
+                    case "Status": return File.Exists(link) ? "OK" : "Error";
+                    default: throw new ManagementException("Propriedade não encontrada: " + propertyName);
+                }
+            }
+        }
+    }
+}
