@@ -106,6 +106,33 @@ namespace VelveBex
         private System.Windows.Forms.Timer timerSenha;
         private Label labelVersaoAplicacao;
         private Panel panel1;
+        private ToolStripMenuItem arquivoToolStripMenuItem;
+        private ToolStripMenuItem abrirConfiguracoesToolStripMenuItem;
+        private ToolStripMenuItem salvarConfiguracoesToolStripMenuItem;
+        private ToolStripMenuItem salvarLogToolStripMenuItem;
+        private ToolStripMenuItem prisatroToolStripMenuItem;
+        private ToolStripMenuItem carregarConfiguraçõesToolStripMenuItem;
+        private ToolStripMenuItem enviarConfiguraçõesToolStripMenuItem;
+        private ToolStripMenuItem resetDeFabricaToolStripMenuItem;
+        private ToolStripMenuItem atualizarFirmwareToolStripMenuItem;
+        private ToolStripMenuItem logDoSistemaToolStripMenuItem;
+        private ToolStripMenuItem configuracoesPRISATROToolStripMenuItem;
+        private PanelBorder panelMenuConfiguracoes;
+        private Button buttonStatusSistema;
+        private Button buttonWhiteBlacklist;
+        private Button buttonBloqueioChamadas;
+        private Button buttonCallBack;
+        private Button buttonDesvioChamadas;
+        private Button buttonDuracaoChamadas;
+        private Button buttonCSP;
+        private Button buttonHotline;
+        private Button buttonAjustesAudio;
+        private Button buttonConfigID;
+        private Button buttonInversaoPolaridade;
+        private Button buttonChamadaEspera;
+        private Button buttonImpedanciaLinha;
+        private Button buttonDiscagemRapida;
+        private Button buttonSenhaGeral;
 
         /// <summary>
         /// Construtor da janela principal
@@ -836,6 +863,7 @@ namespace VelveBex
         /// </summary>
         public void configuracoesPRISATROToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            setMenuActive(panelMenuConfiguracoes);
         }
 
         /// <summary>
@@ -1465,6 +1493,33 @@ namespace VelveBex
             this.timerSenha = new System.Windows.Forms.Timer(this.components);
             this.panel1 = new System.Windows.Forms.Panel();
             this.panelDisplayFuncoes = new PanelBorder();
+            this.arquivoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.abrirConfiguracoesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.salvarConfiguracoesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.salvarLogToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.prisatroToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.carregarConfiguraçõesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.enviarConfiguraçõesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.resetDeFabricaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.atualizarFirmwareToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.logDoSistemaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.configuracoesPRISATROToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.panelMenuConfiguracoes = new PanelBorder();
+            this.buttonStatusSistema = new System.Windows.Forms.Button();
+            this.buttonWhiteBlacklist = new System.Windows.Forms.Button();
+            this.buttonBloqueioChamadas = new System.Windows.Forms.Button();
+            this.buttonCallBack = new System.Windows.Forms.Button();
+            this.buttonDesvioChamadas = new System.Windows.Forms.Button();
+            this.buttonDuracaoChamadas = new System.Windows.Forms.Button();
+            this.buttonCSP = new System.Windows.Forms.Button();
+            this.buttonHotline = new System.Windows.Forms.Button();
+            this.buttonAjustesAudio = new System.Windows.Forms.Button();
+            this.buttonConfigID = new System.Windows.Forms.Button();
+            this.buttonInversaoPolaridade = new System.Windows.Forms.Button();
+            this.buttonChamadaEspera = new System.Windows.Forms.Button();
+            this.buttonImpedanciaLinha = new System.Windows.Forms.Button();
+            this.buttonDiscagemRapida = new System.Windows.Forms.Button();
+            this.buttonSenhaGeral = new System.Windows.Forms.Button();
             this.panelDescricao.SuspendLayout();
             this.panelLogoBack.SuspendLayout();
             this.SuspendLayout();
@@ -1478,7 +1533,7 @@ namespace VelveBex
             this.panelDescricao.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.panelDescricao.Controls.Add(this.labelImage_i);
             this.panelDescricao.Controls.Add(this.labelInfoTutorial);
-            this.panelDescricao.Location = new System.Drawing.Point(-1, 345);
+            this.panelDescricao.Location = new System.Drawing.Point(-1, 482);
             this.panelDescricao.Margin = new System.Windows.Forms.Padding(0);
             this.panelDescricao.Name = "panelDescricao";
             this.panelDescricao.Size = new System.Drawing.Size(592, 96);
@@ -1523,6 +1578,9 @@ namespace VelveBex
             this.menuPopup.Padding = new System.Windows.Forms.Padding(6, 2, 10, 2);
             this.menuPopup.Size = new System.Drawing.Size(591, 30);
             this.menuPopup.TabIndex = 1;
+            this.menuPopup.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.arquivoToolStripMenuItem,
+            this.prisatroToolStripMenuItem});
             this.menuPopup.Text = "Menu";
             // 
             // timerOnline
@@ -1562,7 +1620,7 @@ namespace VelveBex
             this.labelStatePRISATRO.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.labelStatePRISATRO.Location = new System.Drawing.Point(314, 88);
             this.labelStatePRISATRO.Name = "labelStatePRISATRO";
-            this.labelStatePRISATRO.Size = new System.Drawing.Size(229, 16);
+            this.labelStatePRISATRO.Size = new System.Drawing.Size(229, 20);
             this.labelStatePRISATRO.TabIndex = 15;
             this.labelStatePRISATRO.Text = "Desconectado";
             this.labelStatePRISATRO.TextAlign = System.Drawing.ContentAlignment.TopRight;
@@ -1621,14 +1679,295 @@ namespace VelveBex
             this.panelDisplayFuncoes.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(222)))), ((int)(((byte)(222)))), ((int)(((byte)(222)))));
             this.panelDisplayFuncoes.Location = new System.Drawing.Point(4, 118);
             this.panelDisplayFuncoes.Name = "panelDisplayFuncoes";
-            this.panelDisplayFuncoes.Size = new System.Drawing.Size(577, 224);
+            this.panelDisplayFuncoes.Size = new System.Drawing.Size(577, 361);
             this.panelDisplayFuncoes.TabIndex = 3;
+            // 
+            // arquivoToolStripMenuItem
+            // 
+            this.arquivoToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.abrirConfiguracoesToolStripMenuItem,
+            this.salvarConfiguracoesToolStripMenuItem,
+            this.salvarLogToolStripMenuItem});
+            this.arquivoToolStripMenuItem.ForeColor = System.Drawing.Color.DimGray;
+            this.arquivoToolStripMenuItem.Name = "arquivoToolStripMenuItem";
+            this.arquivoToolStripMenuItem.Text = "Arquivo";
+            // 
+            // abrirConfiguracoesToolStripMenuItem
+            // 
+            this.abrirConfiguracoesToolStripMenuItem.Name = "abrirConfiguracoesToolStripMenuItem";
+            this.abrirConfiguracoesToolStripMenuItem.Text = "Abrir configurações";
+            this.abrirConfiguracoesToolStripMenuItem.Click += new System.EventHandler(this.abrirConfiguracoesToolStripMenuItem_Click);
+            // 
+            // salvarConfiguracoesToolStripMenuItem
+            // 
+            this.salvarConfiguracoesToolStripMenuItem.Name = "salvarConfiguracoesToolStripMenuItem";
+            this.salvarConfiguracoesToolStripMenuItem.Text = "Salvar configurações";
+            this.salvarConfiguracoesToolStripMenuItem.Click += new System.EventHandler(this.salvarConfiguracoesToolStripMenuItem_Click);
+            // 
+            // salvarLogToolStripMenuItem
+            // 
+            this.salvarLogToolStripMenuItem.Name = "salvarLogToolStripMenuItem";
+            this.salvarLogToolStripMenuItem.Text = "Salvar log";
+            this.salvarLogToolStripMenuItem.Click += new System.EventHandler(this.salvarLogToolStripMenuItem_Click);
+            // 
+            // prisatroToolStripMenuItem
+            // 
+            this.prisatroToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.carregarConfiguraçõesToolStripMenuItem,
+            this.enviarConfiguraçõesToolStripMenuItem,
+            this.resetDeFabricaToolStripMenuItem,
+            this.atualizarFirmwareToolStripMenuItem,
+            this.logDoSistemaToolStripMenuItem,
+            this.configuracoesPRISATROToolStripMenuItem});
+            this.prisatroToolStripMenuItem.ForeColor = System.Drawing.Color.DimGray;
+            this.prisatroToolStripMenuItem.Name = "prisatroToolStripMenuItem";
+            this.prisatroToolStripMenuItem.Text = "PRISATRO";
+            // 
+            // carregarConfiguraçõesToolStripMenuItem
+            // 
+            this.carregarConfiguraçõesToolStripMenuItem.Name = "carregarConfiguraçõesToolStripMenuItem";
+            this.carregarConfiguraçõesToolStripMenuItem.Text = "Carregar configurações";
+            this.carregarConfiguraçõesToolStripMenuItem.Click += new System.EventHandler(this.carregarConfiguraçõesToolStripMenuItem_Click);
+            // 
+            // enviarConfiguraçõesToolStripMenuItem
+            // 
+            this.enviarConfiguraçõesToolStripMenuItem.Name = "enviarConfiguraçõesToolStripMenuItem";
+            this.enviarConfiguraçõesToolStripMenuItem.Text = "Enviar configurações";
+            this.enviarConfiguraçõesToolStripMenuItem.Click += new System.EventHandler(this.enviarConfiguraçõesToolStripMenuItem_Click);
+            // 
+            // resetDeFabricaToolStripMenuItem
+            // 
+            this.resetDeFabricaToolStripMenuItem.Name = "resetDeFabricaToolStripMenuItem";
+            this.resetDeFabricaToolStripMenuItem.Text = "Reset de fábrica";
+            this.resetDeFabricaToolStripMenuItem.Click += new System.EventHandler(this.resetDeFabricaToolStripMenuItem_Click);
+            // 
+            // atualizarFirmwareToolStripMenuItem
+            // 
+            this.atualizarFirmwareToolStripMenuItem.Name = "atualizarFirmwareToolStripMenuItem";
+            this.atualizarFirmwareToolStripMenuItem.Text = "Atualizar firmware";
+            this.atualizarFirmwareToolStripMenuItem.Click += new System.EventHandler(this.atualizarFirmwareToolStripMenuItem_Click);
+            // 
+            // logDoSistemaToolStripMenuItem
+            // 
+            this.logDoSistemaToolStripMenuItem.Name = "logDoSistemaToolStripMenuItem";
+            this.logDoSistemaToolStripMenuItem.Text = "Log do sistema";
+            this.logDoSistemaToolStripMenuItem.Click += new System.EventHandler(this.logDoSistemaToolStripMenuItem_Click);
+            // 
+            // configuracoesPRISATROToolStripMenuItem
+            // 
+            this.configuracoesPRISATROToolStripMenuItem.Name = "configuracoesPRISATROToolStripMenuItem";
+            this.configuracoesPRISATROToolStripMenuItem.Text = "Configurações da PRISATRO";
+            this.configuracoesPRISATROToolStripMenuItem.Click += new System.EventHandler(this.configuracoesPRISATROToolStripMenuItem_Click);
+            // 
+            // panelMenuConfiguracoes
+            // 
+            this.panelMenuConfiguracoes.Controls.Add(this.buttonStatusSistema);
+            this.panelMenuConfiguracoes.Controls.Add(this.buttonWhiteBlacklist);
+            this.panelMenuConfiguracoes.Controls.Add(this.buttonBloqueioChamadas);
+            this.panelMenuConfiguracoes.Controls.Add(this.buttonCallBack);
+            this.panelMenuConfiguracoes.Controls.Add(this.buttonDesvioChamadas);
+            this.panelMenuConfiguracoes.Controls.Add(this.buttonDuracaoChamadas);
+            this.panelMenuConfiguracoes.Controls.Add(this.buttonCSP);
+            this.panelMenuConfiguracoes.Controls.Add(this.buttonHotline);
+            this.panelMenuConfiguracoes.Controls.Add(this.buttonAjustesAudio);
+            this.panelMenuConfiguracoes.Controls.Add(this.buttonConfigID);
+            this.panelMenuConfiguracoes.Controls.Add(this.buttonInversaoPolaridade);
+            this.panelMenuConfiguracoes.Controls.Add(this.buttonChamadaEspera);
+            this.panelMenuConfiguracoes.Controls.Add(this.buttonImpedanciaLinha);
+            this.panelMenuConfiguracoes.Controls.Add(this.buttonDiscagemRapida);
+            this.panelMenuConfiguracoes.Controls.Add(this.buttonSenhaGeral);
+            this.panelMenuConfiguracoes.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(222)))), ((int)(((byte)(222)))), ((int)(((byte)(222)))));
+            this.panelMenuConfiguracoes.Location = new System.Drawing.Point(588, 118);
+            this.panelMenuConfiguracoes.Name = "panelMenuConfiguracoes";
+            this.panelMenuConfiguracoes.Size = new System.Drawing.Size(164, 475);
+            this.panelMenuConfiguracoes.TabIndex = 21;
+            this.panelMenuConfiguracoes.Visible = false;
+            // 
+            // buttonStatusSistema
+            // 
+            this.buttonStatusSistema.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(212)))), ((int)(((byte)(212)))), ((int)(((byte)(212)))));
+            this.buttonStatusSistema.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.buttonStatusSistema.ForeColor = System.Drawing.Color.DimGray;
+            this.buttonStatusSistema.Location = new System.Drawing.Point(6, 6);
+            this.buttonStatusSistema.Name = "buttonStatusSistema";
+            this.buttonStatusSistema.Size = new System.Drawing.Size(152, 24);
+            this.buttonStatusSistema.TabIndex = 0;
+            this.buttonStatusSistema.Text = "Status";
+            this.buttonStatusSistema.Click += new System.EventHandler(this.buttonStatusSistema_Click);
+            // 
+            // buttonWhiteBlacklist
+            // 
+            this.buttonWhiteBlacklist.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(212)))), ((int)(((byte)(212)))), ((int)(((byte)(212)))));
+            this.buttonWhiteBlacklist.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.buttonWhiteBlacklist.ForeColor = System.Drawing.Color.DimGray;
+            this.buttonWhiteBlacklist.Location = new System.Drawing.Point(6, 33);
+            this.buttonWhiteBlacklist.Name = "buttonWhiteBlacklist";
+            this.buttonWhiteBlacklist.Size = new System.Drawing.Size(152, 24);
+            this.buttonWhiteBlacklist.TabIndex = 1;
+            this.buttonWhiteBlacklist.Text = "Whitelist / Blacklist";
+            this.buttonWhiteBlacklist.Click += new System.EventHandler(this.buttonWhiteBlacklist_Click);
+            // 
+            // buttonBloqueioChamadas
+            // 
+            this.buttonBloqueioChamadas.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(212)))), ((int)(((byte)(212)))), ((int)(((byte)(212)))));
+            this.buttonBloqueioChamadas.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.buttonBloqueioChamadas.ForeColor = System.Drawing.Color.DimGray;
+            this.buttonBloqueioChamadas.Location = new System.Drawing.Point(6, 60);
+            this.buttonBloqueioChamadas.Name = "buttonBloqueioChamadas";
+            this.buttonBloqueioChamadas.Size = new System.Drawing.Size(152, 24);
+            this.buttonBloqueioChamadas.TabIndex = 2;
+            this.buttonBloqueioChamadas.Text = "Bloqueio de Chamadas";
+            this.buttonBloqueioChamadas.Click += new System.EventHandler(this.buttonBloqueioChamadas_Click);
+            // 
+            // buttonCallBack
+            // 
+            this.buttonCallBack.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(212)))), ((int)(((byte)(212)))), ((int)(((byte)(212)))));
+            this.buttonCallBack.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.buttonCallBack.ForeColor = System.Drawing.Color.DimGray;
+            this.buttonCallBack.Location = new System.Drawing.Point(6, 87);
+            this.buttonCallBack.Name = "buttonCallBack";
+            this.buttonCallBack.Size = new System.Drawing.Size(152, 24);
+            this.buttonCallBack.TabIndex = 3;
+            this.buttonCallBack.Text = "Call Back";
+            this.buttonCallBack.Click += new System.EventHandler(this.buttonCallBack_Click);
+            // 
+            // buttonDesvioChamadas
+            // 
+            this.buttonDesvioChamadas.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(212)))), ((int)(((byte)(212)))), ((int)(((byte)(212)))));
+            this.buttonDesvioChamadas.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.buttonDesvioChamadas.ForeColor = System.Drawing.Color.DimGray;
+            this.buttonDesvioChamadas.Location = new System.Drawing.Point(6, 114);
+            this.buttonDesvioChamadas.Name = "buttonDesvioChamadas";
+            this.buttonDesvioChamadas.Size = new System.Drawing.Size(152, 24);
+            this.buttonDesvioChamadas.TabIndex = 4;
+            this.buttonDesvioChamadas.Text = "Desvio de Chamadas";
+            this.buttonDesvioChamadas.Click += new System.EventHandler(this.buttonDesvioChamadas_Click);
+            // 
+            // buttonDuracaoChamadas
+            // 
+            this.buttonDuracaoChamadas.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(212)))), ((int)(((byte)(212)))), ((int)(((byte)(212)))));
+            this.buttonDuracaoChamadas.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.buttonDuracaoChamadas.ForeColor = System.Drawing.Color.DimGray;
+            this.buttonDuracaoChamadas.Location = new System.Drawing.Point(6, 141);
+            this.buttonDuracaoChamadas.Name = "buttonDuracaoChamadas";
+            this.buttonDuracaoChamadas.Size = new System.Drawing.Size(152, 24);
+            this.buttonDuracaoChamadas.TabIndex = 5;
+            this.buttonDuracaoChamadas.Text = "Duração das Chamadas";
+            this.buttonDuracaoChamadas.Click += new System.EventHandler(this.buttonDuracaoChamadas_Click);
+            // 
+            // buttonCSP
+            // 
+            this.buttonCSP.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(212)))), ((int)(((byte)(212)))), ((int)(((byte)(212)))));
+            this.buttonCSP.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.buttonCSP.ForeColor = System.Drawing.Color.DimGray;
+            this.buttonCSP.Location = new System.Drawing.Point(6, 168);
+            this.buttonCSP.Name = "buttonCSP";
+            this.buttonCSP.Size = new System.Drawing.Size(152, 24);
+            this.buttonCSP.TabIndex = 6;
+            this.buttonCSP.Text = "Fidelização de Operadora";
+            this.buttonCSP.Click += new System.EventHandler(this.buttonCSP_Click);
+            // 
+            // buttonHotline
+            // 
+            this.buttonHotline.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(212)))), ((int)(((byte)(212)))), ((int)(((byte)(212)))));
+            this.buttonHotline.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.buttonHotline.ForeColor = System.Drawing.Color.DimGray;
+            this.buttonHotline.Location = new System.Drawing.Point(6, 195);
+            this.buttonHotline.Name = "buttonHotline";
+            this.buttonHotline.Size = new System.Drawing.Size(152, 24);
+            this.buttonHotline.TabIndex = 7;
+            this.buttonHotline.Text = "Hotline";
+            this.buttonHotline.Click += new System.EventHandler(this.buttonHotline_Click);
+            // 
+            // buttonAjustesAudio
+            // 
+            this.buttonAjustesAudio.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(212)))), ((int)(((byte)(212)))), ((int)(((byte)(212)))));
+            this.buttonAjustesAudio.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.buttonAjustesAudio.ForeColor = System.Drawing.Color.DimGray;
+            this.buttonAjustesAudio.Location = new System.Drawing.Point(6, 222);
+            this.buttonAjustesAudio.Name = "buttonAjustesAudio";
+            this.buttonAjustesAudio.Size = new System.Drawing.Size(152, 24);
+            this.buttonAjustesAudio.TabIndex = 8;
+            this.buttonAjustesAudio.Text = "Ajustes de Áudio";
+            this.buttonAjustesAudio.Click += new System.EventHandler(this.buttonAjustesAudio_Click);
+            // 
+            // buttonConfigID
+            // 
+            this.buttonConfigID.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(212)))), ((int)(((byte)(212)))), ((int)(((byte)(212)))));
+            this.buttonConfigID.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.buttonConfigID.ForeColor = System.Drawing.Color.DimGray;
+            this.buttonConfigID.Location = new System.Drawing.Point(6, 249);
+            this.buttonConfigID.Name = "buttonConfigID";
+            this.buttonConfigID.Size = new System.Drawing.Size(152, 24);
+            this.buttonConfigID.TabIndex = 9;
+            this.buttonConfigID.Text = "Ocultar ID";
+            this.buttonConfigID.Click += new System.EventHandler(this.buttonConfigID_Click);
+            // 
+            // buttonInversaoPolaridade
+            // 
+            this.buttonInversaoPolaridade.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(212)))), ((int)(((byte)(212)))), ((int)(((byte)(212)))));
+            this.buttonInversaoPolaridade.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.buttonInversaoPolaridade.ForeColor = System.Drawing.Color.DimGray;
+            this.buttonInversaoPolaridade.Location = new System.Drawing.Point(6, 276);
+            this.buttonInversaoPolaridade.Name = "buttonInversaoPolaridade";
+            this.buttonInversaoPolaridade.Size = new System.Drawing.Size(152, 24);
+            this.buttonInversaoPolaridade.TabIndex = 10;
+            this.buttonInversaoPolaridade.Text = "Inversão de Polaridade";
+            this.buttonInversaoPolaridade.Click += new System.EventHandler(this.buttonInversaoPolaridade_Click);
+            // 
+            // buttonChamadaEspera
+            // 
+            this.buttonChamadaEspera.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(212)))), ((int)(((byte)(212)))), ((int)(((byte)(212)))));
+            this.buttonChamadaEspera.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.buttonChamadaEspera.ForeColor = System.Drawing.Color.DimGray;
+            this.buttonChamadaEspera.Location = new System.Drawing.Point(6, 303);
+            this.buttonChamadaEspera.Name = "buttonChamadaEspera";
+            this.buttonChamadaEspera.Size = new System.Drawing.Size(152, 24);
+            this.buttonChamadaEspera.TabIndex = 11;
+            this.buttonChamadaEspera.Text = "Tempo de Discagem";
+            this.buttonChamadaEspera.Click += new System.EventHandler(this.buttonChamadaEspera_Click);
+            // 
+            // buttonImpedanciaLinha
+            // 
+            this.buttonImpedanciaLinha.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(212)))), ((int)(((byte)(212)))), ((int)(((byte)(212)))));
+            this.buttonImpedanciaLinha.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.buttonImpedanciaLinha.ForeColor = System.Drawing.Color.DimGray;
+            this.buttonImpedanciaLinha.Location = new System.Drawing.Point(6, 330);
+            this.buttonImpedanciaLinha.Name = "buttonImpedanciaLinha";
+            this.buttonImpedanciaLinha.Size = new System.Drawing.Size(152, 24);
+            this.buttonImpedanciaLinha.TabIndex = 12;
+            this.buttonImpedanciaLinha.Text = "Impedância de Linha";
+            this.buttonImpedanciaLinha.Click += new System.EventHandler(this.buttonImpedanciaLinha_Click);
+            // 
+            // buttonDiscagemRapida
+            // 
+            this.buttonDiscagemRapida.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(212)))), ((int)(((byte)(212)))), ((int)(((byte)(212)))));
+            this.buttonDiscagemRapida.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.buttonDiscagemRapida.ForeColor = System.Drawing.Color.DimGray;
+            this.buttonDiscagemRapida.Location = new System.Drawing.Point(6, 357);
+            this.buttonDiscagemRapida.Name = "buttonDiscagemRapida";
+            this.buttonDiscagemRapida.Size = new System.Drawing.Size(152, 24);
+            this.buttonDiscagemRapida.TabIndex = 13;
+            this.buttonDiscagemRapida.Text = "Discagem Rápida";
+            this.buttonDiscagemRapida.Click += new System.EventHandler(this.buttonDiscagemRapida_Click);
+            // 
+            // buttonSenhaGeral
+            // 
+            this.buttonSenhaGeral.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(212)))), ((int)(((byte)(212)))), ((int)(((byte)(212)))));
+            this.buttonSenhaGeral.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.buttonSenhaGeral.ForeColor = System.Drawing.Color.DimGray;
+            this.buttonSenhaGeral.Location = new System.Drawing.Point(6, 384);
+            this.buttonSenhaGeral.Name = "buttonSenhaGeral";
+            this.buttonSenhaGeral.Size = new System.Drawing.Size(152, 24);
+            this.buttonSenhaGeral.TabIndex = 14;
+            this.buttonSenhaGeral.Text = "Senha Geral";
+            this.buttonSenhaGeral.Click += new System.EventHandler(this.buttonSenhaGeral_Click);
             // 
             // ITCform
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackgroundImage = global::VelveBex.Properties.Resources.theronbg;
-            this.ClientSize = new System.Drawing.Size(584, 432);
+            this.ClientSize = new System.Drawing.Size(756, 569);
             this.Controls.Add(this.labelStatePRISATRO);
             this.Controls.Add(this.labelStatePicture);
             this.Controls.Add(this.panelDescricao);
@@ -1637,6 +1976,7 @@ namespace VelveBex
             this.Controls.Add(this.panelShadow);
             this.Controls.Add(this.panelLogoBack);
             this.Controls.Add(this.panel1);
+            this.Controls.Add(this.panelMenuConfiguracoes);
             this.ForeColor = System.Drawing.Color.White;
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));

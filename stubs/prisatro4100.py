@@ -86,6 +86,7 @@ class Device:
         self.o = opts
         self.version = opts.version
         self.factory_password = opts.password
+        self.events = []
         self.restore()
         self.master = self.slave = None
         self.link = os.path.join(opts.byid_dir, LINK_NAME)
@@ -127,12 +128,18 @@ class Device:
             try:
                 data = data[os.write(self.master, data):]
             except BlockingIOError:     # nobody reading: wait a little, then drop it
-                if not select.select([], [self.master], [], 1.0)[1]:
+                if not select.select([], [self.master], [], 0.2)[1]:
                     return
 
     def event(self, text):
+        # a log line, queued while logging is on; sent after the command's answer
         if self.log:
-            self.send(time.strftime('%H:%M:%S ') + 'LOG ' + text)
+            self.events.append(time.strftime('%H:%M:%S ') + 'LOG ' + text)
+
+    def flush_events(self):
+        events, self.events = self.events, []
+        if events:
+            self.send(*events)
 
     def signal_line(self):
         reg = {1: 'registrado (rede local)', 5: 'registrado (roaming)'}
@@ -147,11 +154,13 @@ class Device:
     def handle(self, cmd):
         if not cmd:                     # a lone CR: nothing to do
             return
+        # the log shows no password
+        shown = re.sub(r'^(config [a-z ]+? )[^ #]*#', r'\1******#', cmd)
+        self.event('comando recebido: ' + re.sub(r'#0211\*.*', '#0211*******#', shown))
         answer = self.answer(cmd)
         if answer:
             self.send(*answer)
-        # the password is not written to the log
-        self.event('comando recebido: ' + re.sub(r'^(config [a-z ]+? )[^ #]*#', r'\1******#', cmd))
+        self.flush_events()
 
     def answer(self, cmd):
         o = self.o
@@ -189,6 +198,7 @@ class Device:
             if m.group(1) == 'saveall':
                 return ['Configuracoes salvas', 'OK']
             if m.group(1) == 'restore default':
+                self.event('restaurando a configuracao de fabrica')
                 self.restore()
                 return ['Configuracao de fabrica restaurada']
             self.event('entrando no modo de atualizacao de firmware')
@@ -322,6 +332,7 @@ class Device:
             if self.log and self.master is not None and time.monotonic() >= self.next_log:
                 self.next_log = time.monotonic() + 2
                 self.event(self.signal_line())
+                self.flush_events()
 
     def cleanup(self):
         if self.master is not None:
