@@ -17,13 +17,12 @@ namespace VelveBex
         public const int DbtDeviceremovecomplete = 0x8004;
 
         internal static Timer timerObservador;
-        private static string[] entradas;
 
         public static void RegisterUsbDeviceNotification(IntPtr windowHandle)
         {
             Control janela = Control.FromHandle(windowHandle);
             MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
-            entradas = listarEntradas();
+            string[] entradas = listarEntradas();
             timerObservador = new Timer();
             timerObservador.Interval = 500;
             timerObservador.Tick += delegate

@@ -274,7 +274,7 @@ namespace VelveBex
         {
             try
             {
-                responseDownloadArray[etapaDeLeitura][cntLinhasRecebidas++] = s;
+                responseDownloadArray[etapaDeLeitura][cntLinhasRecebidas++] = s.TrimEnd('\r');
 
                 String n = downloadCommandTable[etapaDeLeitura, 1];
                 if (cntLinhasRecebidas == Convert.ToInt32(n))
@@ -1220,16 +1220,16 @@ namespace VelveBex
             {
                 if (serialPort == null) { return; }
 
-                if (serialPort.IsOpen)
-                {
-                    serialPort.DiscardInBuffer();
-                    serialPort.DiscardOutBuffer();
-                }
-
                 if (this.backgroundWorker1.IsBusy == true)
                 {
                     Console.WriteLine("Cancelando o background worker...");
                     this.backgroundWorker1.CancelAsync();
+                }
+
+                if (serialPort.IsOpen)
+                {
+                    serialPort.DiscardInBuffer();
+                    serialPort.DiscardOutBuffer();
                 }
 
                 Console.WriteLine("Disposing...");
