@@ -89,6 +89,13 @@ namespace VelveBex.Tests
 
         public void EsperarEstado(string estado) { Esperar(() => Estado() == estado, "estado " + estado); }
 
+        /// <summary>Espera a conexão com a PRISATRO terminar (senha verificada e versão lida).</summary>
+        public void EsperarConectada()
+        {
+            EsperarEstado("Conectado");
+            Esperar(() => Form.versaoProduto != "0.0.0", "versão do produto");
+        }
+
         /// <summary>Espera uma janela de diálogo do tipo indicado (e, se dado, com o texto indicado).</summary>
         public T Dialogo<T>(string contem = "") where T : Form
         {
