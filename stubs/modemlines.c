@@ -4,6 +4,10 @@
  * real PRISATRO 4100) accepts them. This ioctl() calls the real one and, only when it fails
  * with ENOTTY for TIOCMGET/TIOCMSET/TIOCMBIS/TIOCMBIC, answers itself, keeping the modem
  * line bits in a variable.
+ * Also: a USB CDC-ACM tty sends what was written at once, so a tcflush() of the output
+ * right after a write (the program's closeSerialPort after "config restore default" or
+ * "config fw update") finds nothing left to drop; a pty keeps it until the stand-in reads
+ * it. So tcflush() on a pty slave leaves the output queue alone.
  * Build: gcc -shared -fPIC -o stubs/libmodemlines.so stubs/modemlines.c -ldl
  * Use:   LD_PRELOAD=stubs/libmodemlines.so mono VelveBex.exe
  */
@@ -13,6 +17,9 @@
 #include <stdarg.h>
 #include <stddef.h>
 #include <sys/ioctl.h>
+#include <sys/stat.h>
+#include <sys/sysmacros.h>
+#include <termios.h>
 
 typedef int (*ioctl_fn)(int, unsigned long int, ...);
 
@@ -55,4 +62,21 @@ int ioctl(int fd, unsigned long int request, ...)
     case TIOCMBIC: modem_lines &= ~*bits; break;
     }
     return 0;
+}
+
+int tcflush(int fd, int queue)
+{
+    static int (*real_tcflush)(int, int);
+    struct stat st;
+
+    if (real_tcflush == NULL)
+        real_tcflush = (int (*)(int, int))dlsym(RTLD_NEXT, "tcflush");
+    /* Unix98 pty slaves have majors 136 to 143. */
+    if (fstat(fd, &st) == 0 && S_ISCHR(st.st_mode) && major(st.st_rdev) >= 136 && major(st.st_rdev) <= 143) {
+        if (queue == TCOFLUSH)
+            return 0;
+        if (queue == TCIOFLUSH)
+            queue = TCIFLUSH;
+    }
+    return real_tcflush(fd, queue);
 }

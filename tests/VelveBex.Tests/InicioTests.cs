@@ -26,8 +26,8 @@ namespace VelveBex.Tests
             using (new PrisatroSimulada("--version", "2.3.4"))
             using (Janela j = new Janela())
             {
-                j.EsperarEstado("Conectado");
-                Janela.Esperar(() => j.Form.versaoProduto == "2.3.4", "versão do produto");
+                j.EsperarConectada();
+                Assert.Equal("2.3.4", j.Form.versaoProduto);
             }
         }
 

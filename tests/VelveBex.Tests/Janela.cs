@@ -167,10 +167,17 @@ namespace VelveBex.Tests
         /// <summary>Quantas vezes a simulada se publicou na serial (volta após o modo drive).</summary>
         public int Prontos { get { return prontos; } }
 
+        /// <summary>Envia um sinal ao processo (STOP: para de responder; CONT: volta).</summary>
+        public void Sinal(string sinal)
+        {
+            Process.Start("kill", "-" + sinal + " " + processo.Id).WaitForExit();
+        }
+
         public void Parar()
         {
             if (processo == null || processo.HasExited) { return; }
-            Process.Start("kill", "-TERM " + processo.Id).WaitForExit();
+            Sinal("CONT");
+            Sinal("TERM");
             processo.WaitForExit(10000);
         }
 
