@@ -1326,8 +1326,10 @@ namespace VelveBex
             if (question.InputBoxMsg("Atenção!",
                 "As configurações existentes nesta aplicação serão substituídas.\n\nDeseja continuar?") == DialogResult.OK)
             {
-                if ((baseDadosPrincipal = configFile.openXmlFile()) != null)
+                BaseDados baseDadosArquivo = configFile.openXmlFile();
+                if (baseDadosArquivo != null)
                 {
+                    baseDadosPrincipal = baseDadosArquivo;
                     downloadedConfig = true;
                     loadDatabase();
 

@@ -112,14 +112,25 @@ namespace VelveBex.Tests
         }
 
         /// <summary>Responde a um diálogo pelo nome do botão.</summary>
-        public void Responder(Form dialogo, string botao)
+        public void Responder(Form dialogo, string botao) { Responder(dialogo, (Button)dialogo.Controls[botao]); }
+
+        public void Responder(Form dialogo, Button botao)
         {
-            Form.BeginInvoke(new Action(() => ((Button)dialogo.Controls[botao]).PerformClick()));
+            Form.BeginInvoke(new Action(botao.PerformClick));
             Esperar(() => !dialogo.Visible, "fechar " + dialogo.Name);
         }
 
         /// <summary>Responde OK ao diálogo de confirmação, se vier.</summary>
         public void Confirmar() { Responder(Dialogo<MsgQuestion>(), "buttonOk"); }
+
+        /// <summary>Responde ao diálogo de arquivo do Mono: digita o caminho e clica no botão (Save, Open ou Cancel).</summary>
+        public void DialogoArquivo(string caminho, string botao)
+        {
+            Form dialogo = null;
+            Esperar(() => (dialogo = Na(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible))) != null, "diálogo de arquivo");
+            Na(() => dialogo.Controls.OfType<ComboBox>().First(c => c.DropDownStyle != ComboBoxStyle.DropDownList).Text = caminho);
+            Responder(dialogo, dialogo.Controls.OfType<Button>().First(b => b.Text == botao));
+        }
 
         public void Dispose()
         {
