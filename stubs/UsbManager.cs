@@ -48,16 +48,16 @@ namespace iTuner
             timer.Interval = 500;
             timer.Tick += delegate
             {
-                string[] atuais = listarVolumes();
-                foreach (string volume in atuais.Except(volumes))
+                string[] atuais = listarVolumes(), anteriores = volumes;
+                volumes = atuais;
+                foreach (string volume in atuais.Except(anteriores))
                 {
                     avisar(UsbStateChange.Added, volume);
                 }
-                foreach (string volume in volumes.Except(atuais))
+                foreach (string volume in anteriores.Except(atuais))
                 {
                     avisar(UsbStateChange.Removed, volume);
                 }
-                volumes = atuais;
             };
             timer.Start();
         }

@@ -52,6 +52,9 @@ namespace VelveBex {
             openfile.Filter = "Arquivos binários (*.bin)|*.bin";
 
             if (openfile.ShowDialog() == DialogResult.OK) {
+                progressBar.Value = 0; // Zerar a barra de progresso.
+                setStatusText("...", Color.Gray); // Zerar o status.
+                timerCount = 0;
                 string fileName = openfile.FileName;
                 Console.WriteLine(fileName);
                 textBoxFilePath.Clear();
@@ -79,9 +82,6 @@ namespace VelveBex {
                     setENButtonFwUpdate(false);
                 }
 
-                progressBar.Value = 0; // Zerar a barra de progresso.
-                setStatusText("...", Color.Gray); // Zerar o status.
-                timerCount = 0;
             }
         }
 
