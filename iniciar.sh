@@ -8,4 +8,4 @@ gcc -shared -fPIC -o stubs/libmodemlines.so stubs/modemlines.c -ldl
 export VELVEBEX_BYID=${VELVEBEX_BYID:-$(mktemp -d)} VELVEBEX_MEDIA=${VELVEBEX_MEDIA:-$(mktemp -d)}
 python3 stubs/prisatro4100.py "$@" &
 trap 'kill $! 2>/dev/null' EXIT
-LD_PRELOAD=$PWD/stubs/libmodemlines.so mono src/bin/Debug/net48/VelveBex.exe
+FONTCONFIG_FILE=$PWD/stubs/fonts.conf LD_PRELOAD=$PWD/stubs/libmodemlines.so mono src/bin/Debug/net48/VelveBex.exe

@@ -1622,7 +1622,7 @@ namespace VelveBex
             this.labelStatePRISATRO.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.labelStatePRISATRO.Location = new System.Drawing.Point(314, 88);
             this.labelStatePRISATRO.Name = "labelStatePRISATRO";
-            this.labelStatePRISATRO.Size = new System.Drawing.Size(229, 20);
+            this.labelStatePRISATRO.Size = new System.Drawing.Size(229, 16);
             this.labelStatePRISATRO.TabIndex = 15;
             this.labelStatePRISATRO.Text = "Desconectado";
             this.labelStatePRISATRO.TextAlign = System.Drawing.ContentAlignment.TopRight;
