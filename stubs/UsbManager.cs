@@ -1,10 +1,11 @@
 // Stand-in de iTuner.UsbManager (detecção de unidades USB do Windows).
 // No Linux, observa a pasta de mídias montadas (VELVEBEX_MEDIA, padrão /media): cada entrada é
 // um volume USB (Model = nome da entrada; Name = caminho terminado em '/'). StateChanged é
-// disparado na thread da janela, como a janela oculta do original faria.
+// postado na thread da janela, como as mensagens da janela oculta do original.
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
 
 namespace iTuner
 {
@@ -38,28 +39,36 @@ namespace iTuner
     {
         public event UsbStateChangedEventHandler StateChanged;
 
-        private readonly System.Windows.Forms.Timer timer;
+        private readonly System.Threading.Timer timer;
+        private readonly SynchronizationContext janela;
         private string[] volumes;
 
         public UsbManager()
         {
+            janela = SynchronizationContext.Current;
             volumes = listarVolumes();
-            timer = new System.Windows.Forms.Timer();
-            timer.Interval = 500;
-            timer.Tick += delegate
+            timer = new System.Threading.Timer(verificar, null, 500, 500);
+        }
+
+        /// <summary>
+        /// Compara as entradas da pasta e posta cada mudança na thread da janela (como uma mensagem,
+        /// atendida também dentro de um diálogo modal).
+        /// </summary>
+        private void verificar(object estado)
+        {
+            lock (timer)
             {
                 string[] atuais = listarVolumes(), anteriores = volumes;
                 volumes = atuais;
                 foreach (string volume in atuais.Except(anteriores))
                 {
-                    avisar(UsbStateChange.Added, volume);
+                    janela.Post(delegate { avisar(UsbStateChange.Added, volume); }, null);
                 }
                 foreach (string volume in anteriores.Except(atuais))
                 {
-                    avisar(UsbStateChange.Removed, volume);
+                    janela.Post(delegate { avisar(UsbStateChange.Removed, volume); }, null);
                 }
-            };
-            timer.Start();
+            }
         }
 
         private void avisar(UsbStateChange estado, string volume)

@@ -276,7 +276,7 @@ class Device:
         self.flash()
         self.clear_flash()
         self.in_drive, self.log = False, False
-        time.sleep(0.5)                 # reboots into the new firmware
+        time.sleep(3)                   # reboots into the new firmware (a few seconds, as a real one)
         self.open_serial()
 
     def flash(self):
