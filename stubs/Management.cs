@@ -28,13 +28,9 @@ namespace System.Management
                 throw new ManagementException("Classe inválida: " + consulta);
             }
             List<ManagementObject> portas = new List<ManagementObject>();
-            string pasta = Environment.GetEnvironmentVariable("VELVEBEX_BYID") ?? "/dev/serial/by-id";
-            if (Directory.Exists(pasta))
+            foreach (string link in VelveBex.UsbNotification.listarEntradas())
             {
-                foreach (string link in Directory.GetFileSystemEntries(pasta))
-                {
-                    portas.Add(new ManagementObject(link));
-                }
+                portas.Add(new ManagementObject(link));
             }
             return portas;
         }

@@ -47,7 +47,7 @@ namespace VelveBex
             wndProc.Invoke(janela, new object[] { m });
         }
 
-        private static string[] listarEntradas()
+        internal static string[] listarEntradas()
         {
             string pasta = Environment.GetEnvironmentVariable("VELVEBEX_BYID") ?? "/dev/serial/by-id";
             return Directory.Exists(pasta) ? Directory.GetFileSystemEntries(pasta) : new string[0];
