@@ -192,6 +192,7 @@ namespace VelveBex
         public void viewConfigAposLeitura()
         {
             if(InvokeRequired){this.Invoke(new System.Action(this.viewConfigAposLeitura));}
+            else { setMenuActive(panelMenuConfiguracoes); }
         }
 
         public string getSenha()

@@ -3,7 +3,17 @@
 # It answers the program's serial commands on a pseudo-terminal published as a by-id
 # link, keeps the device's configuration in memory and answers from it, and for a
 # firmware update shows up as a USB drive (a media entry) as the real device does.
-# The protocol is the one in /work/shared/DEVICE.md. Python 3 standard library only.
+# Python 3 standard library only. What it answers (the commands Conexao, the band
+# analyzer and the firmware update send; each ends in CR, each answer line in CR LF):
+#   config print version|signal <senha>#   SW_PRISATRO_LITE<x.y.z> | the CSQ number
+#   AT+GMR, AT+CREG?, AT#RFSTS              module version, registration, operator and band
+#   config exec <senha>#NNNN#               the lines of that setting (READS below), then OK
+#   config print callbacklist|whitelist|blacklist <senha>#   the numbers, 'Vazio' if empty
+#   config exec <senha>#NNNN*v[*v]#         writes the setting (WRITES below), then OK or ERRO
+#   config exec <atual>#0211*<nova>*<nova>#  changes the password ('Senha aceita')
+#   config saveall | restore default | fw update <senha>#   saves, factory reset, drive mode
+#   config enable|disable <senha>#log       starts / stops the log lines (device events)
+# A wrong password answers 'Senha incorreta' (or 'Senha invalida' to a write).
 import argparse, os, re, select, shutil, signal, sys, tempfile, time, tty
 
 LINK_NAME = 'usb-NXP_LPC_USB_VCom_Port-if00'
@@ -343,7 +353,7 @@ class Device:
 
 def main():
     env = os.environ.get
-    p = argparse.ArgumentParser(description='Stand-in for the PRISATRO 4100 (see DEVICE.md).')
+    p = argparse.ArgumentParser(description='Stand-in for the PRISATRO 4100.')
     p.add_argument('--password', default=env('PRISATRO_PASSWORD', '222222'),
                    help='factory password (at start and after restore default)')
     p.add_argument('--version', default=env('PRISATRO_VERSION', '1.0.0'), help='product version x.y.z')

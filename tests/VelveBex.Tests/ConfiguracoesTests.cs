@@ -39,6 +39,7 @@ namespace VelveBex.Tests
             {
                 j.EsperarConectada();
                 Carregar(j);
+                Assert.True(j.Na(() => j.Controle<Control>(j.Form, "panelMenuConfiguracoes").Visible));
                 Abrir(j, "buttonAjustesAudio");
                 ConfigAjusteAudio audio = Tela<ConfigAjusteAudio>(j, "configAjusteAudio");
                 Janela.Esperar(() => j.Na(() => audio.Visible), "tela de áudio");
