@@ -1183,16 +1183,17 @@ namespace VelveBex
         public void erroFatalIOException()
         {
             Console.WriteLine("\nErro fatal IOException\n");
+            EstadoConexaoPrisatro.EnumEstadoComunicao estadoComunicacao = this.estadoPrisatro.getEstadoComunicacao();
             closeSerialPort();
             this.estadoPrisatro.setComunicacaoInativa();
             this.estadoPrisatro.setPrisatroDesconectada();
 
-            if (this.estadoPrisatro.getEstadoComunicacao() == EstadoConexaoPrisatro.EnumEstadoComunicao.Download)
+            if (estadoComunicacao == EstadoConexaoPrisatro.EnumEstadoComunicao.Download)
             {
                 this.erroAoLerConfiguracoes();
             }
 
-            if (this.estadoPrisatro.getEstadoComunicacao() == EstadoConexaoPrisatro.EnumEstadoComunicao.Upload)
+            if (estadoComunicacao == EstadoConexaoPrisatro.EnumEstadoComunicao.Upload)
             {
                 this.uploadError();
             }

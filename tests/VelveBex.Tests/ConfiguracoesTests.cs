@@ -106,9 +106,10 @@ namespace VelveBex.Tests
         }
 
         [Theory]
-        [InlineData("carregarConfiguraçõesToolStripMenuItem", "Lendo configurações")]
-        [InlineData("enviarConfiguraçõesToolStripMenuItem", "Enviando configurações")]
-        public void TransferenciaSemRespostaTerminaEmFalha(string item, string titulo)
+        [InlineData("carregarConfiguraçõesToolStripMenuItem", "Lendo configurações", false)]
+        [InlineData("enviarConfiguraçõesToolStripMenuItem", "Enviando configurações", false)]
+        [InlineData("carregarConfiguraçõesToolStripMenuItem", "Lendo configurações", true)]
+        public void TransferenciaSemRespostaTerminaEmFalha(string item, string titulo, bool erroFatalIO)
         {
             using (PrisatroSimulada prisatro = new PrisatroSimulada())
             using (Janela j = new Janela())
@@ -117,6 +118,11 @@ namespace VelveBex.Tests
                 prisatro.Sinal("STOP");
                 j.Menu(item);
                 j.Confirmar();
+                if (erroFatalIO)
+                {
+                    j.Dialogo<MsgInfo>("Aguarde");
+                    Janela.Campo<Conexao>(j.Form, "conexao").erroFatalIOException();
+                }
                 MsgInfo falha = j.Dialogo<MsgInfo>("Falha de comunicação.");
                 Assert.Contains(titulo, Janela.TextoDe(falha));
             }
