@@ -1028,8 +1028,7 @@ namespace VelveBex
                     this.conectarPorta();
                 }
 
-                char[] charArray = new char[command.Length];
-                charArray = command.ToArray();
+                char[] charArray = command.ToArray();
 
                 for (int i = 0; i < command.Length; i++)
                 {
@@ -1302,7 +1301,6 @@ namespace VelveBex
                 case ModoOperacaoSerial.EnumModoOperacao.VersaoProduto:
                     vetorResposta[0] = vetorResposta[0].Substring(0, vetorResposta[0].Length - 2);
                     split = vetorResposta[0].Split('<');
-                    String tamanho = split[split.Length - 1];
                     iTCform.versaoProduto = split[split.Length - 1];
                     iTCform.configStatus.loadVersion(iTCform.versaoProduto);
                     System.Threading.Thread.Sleep(200);

@@ -136,7 +136,7 @@ namespace VelveBex {
                 string verfinal = System.Text.Encoding.ASCII.GetString(fwdata, versionfound, 25);
                 string[] split1 = verfinal.Split('>');
                 string[] split2 = split1[0].Split('<');
-                verfinal = split2[1].Substring(0, split2[1].Length);
+                verfinal = split2[1];
                 return verfinal;
             }
             return "Não disponível.";

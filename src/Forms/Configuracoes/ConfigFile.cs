@@ -125,8 +125,6 @@ namespace VelveBex.Forms.Configuracoes
                 using (xtw)
                 {
                     ser.Serialize(xtw, item);
-                    memStm = (MemoryStream)xtw.BaseStream;
-
                     String xml = new UTF8Encoding().GetString(memStm.ToArray());
                     memStm.Dispose();
                     return xml;
