@@ -4,7 +4,7 @@ using Xunit;
 namespace VelveBex.Tests
 {
     /// <summary>
-    /// Analisador de bandas, botão "Ler dados" (J3).
+    /// Analisador de bandas, botão "Ler dados".
     /// </summary>
     public class AnalisadorTests
     {

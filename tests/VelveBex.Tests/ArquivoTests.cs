@@ -7,7 +7,7 @@ using Xunit;
 namespace VelveBex.Tests
 {
     /// <summary>
-    /// Arquivos de configuração ".prisatro": salvar assinado, abrir, recusar arquivo modificado (J7).
+    /// Arquivos de configuração ".prisatro": salvar assinado, abrir, recusar arquivo modificado.
     /// </summary>
     public class ArquivoTests
     {

@@ -6,7 +6,7 @@ using Xunit;
 namespace VelveBex.Tests
 {
     /// <summary>
-    /// Menu e telas de configuração: ler, editar, enviar, reset de fábrica, status (J4, J5, J6, J8, J12).
+    /// Menu e telas de configuração: ler, editar, enviar, reset de fábrica, status.
     /// </summary>
     public class ConfiguracoesTests
     {

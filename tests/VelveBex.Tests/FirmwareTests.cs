@@ -8,7 +8,7 @@ using Xunit;
 namespace VelveBex.Tests
 {
     /// <summary>
-    /// Atualização de firmware pelo modo drive da PRISATRO (J11) e as regras do arquivo de firmware.
+    /// Atualização de firmware pelo modo drive da PRISATRO e as regras do arquivo de firmware.
     /// </summary>
     public class FirmwareTests
     {

@@ -4,7 +4,7 @@ using Xunit;
 namespace VelveBex.Tests
 {
     /// <summary>
-    /// Início, senha, conexão e desconexão da PRISATRO, fechamento (J1, J2, J13, J14).
+    /// Início, senha, conexão e desconexão da PRISATRO, fechamento.
     /// </summary>
     public class InicioTests
     {

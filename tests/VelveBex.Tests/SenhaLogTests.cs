@@ -6,7 +6,7 @@ using Xunit;
 namespace VelveBex.Tests
 {
     /// <summary>
-    /// Troca da senha geral (J9) e log do sistema (J10).
+    /// Troca da senha geral e log do sistema.
     /// </summary>
     public class SenhaLogTests
     {
