@@ -28,6 +28,10 @@ namespace VelveBex.Tests
 
         private static Control IniciarThreadInterface()
         {
+            // O diálogo de arquivo do Mono volta à última pasta usada (~/.mono/mwf_config). Se ela não existe mais,
+            // ele cai na Área de Trabalho e, sem essa pasta, recusa salvar e abrir: cada execução começa sem essa memória.
+            string memoriaDialogo = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".mono", "mwf_config");
+            if (File.Exists(memoriaDialogo)) { File.Delete(memoriaDialogo); }
             Control controle = null;
             ManualResetEvent pronta = new ManualResetEvent(false);
             Thread thread = new Thread(() =>
@@ -135,7 +139,8 @@ namespace VelveBex.Tests
         public void Dispose()
         {
             if (Form.IsDisposed) { return; }
-            Na(() => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != Form).ToList()) { f.Close(); } });
+            // A janela principal de um teste que falhou fica aberta; fechá-la aqui esperaria a confirmação para sempre.
+            Na(() => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != Form && !(f is ITCform)).ToList()) { f.Close(); } });
             Form.BeginInvoke(new Action(Form.Close));
             Confirmar();
             Esperar(() => Form.IsDisposed, "fechar a janela");
