@@ -1085,14 +1085,17 @@ namespace VelveBex
                     this.erroFatalIOException();
                     return false;
                 }
+                return false;
             }
             catch (InvalidOperationException e)
             {
                 Console.WriteLine(e.Message);
+                return false;
             }
             catch (Exception e)
             {
                 Console.WriteLine(e.Message);
+                return false;
             }
 
             return true;
@@ -1112,11 +1115,13 @@ namespace VelveBex
                     this.erroFatalIOException();
                     return false;
                 }
+                return false;
             }
             catch (Exception e)
             {
                 Console.WriteLine("Send erro: " + e.ToString());
                 this.erroFatalIOException();
+                return false;
             }
             return true;
         }
@@ -1158,7 +1163,10 @@ namespace VelveBex
         public bool conectarPorta()
         {
             Console.WriteLine("Conectando à porta...");
-            this.backgroundWorker1.RunWorkerAsync();
+            if (!this.backgroundWorker1.IsBusy)     // O worker já lê a porta (nova tentativa de abertura).
+            {
+                this.backgroundWorker1.RunWorkerAsync();
+            }
 
             if (serialPort == null)
             {

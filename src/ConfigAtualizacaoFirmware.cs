@@ -257,6 +257,7 @@ namespace VelveBex {
             setStatusText("Problema na atualização. Tente novamente...", Color.Tomato);
             iTCform.newMessageInfo("Problema na atualização.", "Foi identificado um problema durante a atualização do firmware.\n\nDesligue a PRISATRO 4100 e ligue-a novamente.", 0);
             finalizarAtualizacao();
+            setENButtonFwUpdate(true);  // Permite tentar novamente.
         }
         private void finalizarAtualizacao() {
             timer1.Stop();
@@ -267,18 +268,21 @@ namespace VelveBex {
             this.Refresh();
         }
 
-        public void changeFirmware(String unidadeUSB) {
+        public bool changeFirmware(String unidadeUSB) {
             string firmwareBinPath = unidadeUSB + @"\firmware.bin";
-            UpdateFirmwareFromPath(firmwareBinPath);
+            return UpdateFirmwareFromPath(firmwareBinPath);
         }
 
-        private void UpdateFirmwareFromPath(String firmwareBinPath) {
+        private bool UpdateFirmwareFromPath(String firmwareBinPath) {
             try {
                 System.Console.WriteLine("_____ Gravação OK! _____ Unidade: " + firmwareBinPath);
                 firmware.WriteFirmwareToFile(firmwareBinPath);
+                return true;
             }
             catch (Exception error) {
                 System.Console.WriteLine("Problema durante a atualizado dos dados." + error.Message);
+                cancelarAtualizacao();
+                return false;
             }
         }
 

@@ -980,7 +980,10 @@ namespace VelveBex
             if ((estadoPrisatro.getConectadaModoDrive())&& (modoFirmwareUpdate))
             {
                 configAtualizacaoFirmware.stepProgress(2);
-                configAtualizacaoFirmware.changeFirmware(unidadeUsbPRISATRO);
+                if (!configAtualizacaoFirmware.changeFirmware(unidadeUsbPRISATRO))
+                {
+                    return;     // Falha na gravação: a atualização foi cancelada.
+                }
                 configAtualizacaoFirmware.stepProgress(3);
                 ejetarDrive();
                 configAtualizacaoFirmware.stepProgress(4);
@@ -1051,18 +1054,23 @@ namespace VelveBex
             Console.WriteLine("Verificando a conexão serial (dentro do delegate)");
             try
             {
-                ManagementObjectSearcher searcher =
-                    new ManagementObjectSearcher("SELECT * FROM Win32_SerialPort");
-
-                foreach (ManagementObject mo in searcher.Get())
+                using (ManagementObjectSearcher searcher =
+                    new ManagementObjectSearcher("SELECT * FROM Win32_SerialPort"))
+                using (ManagementObjectCollection portas = searcher.Get())
                 {
-                    if
-                    (((string)mo["Description"]).Contains("LPC") && ((string)mo["Status"]).Contains("OK"))
+                    foreach (ManagementObject mo in portas)
                     {
-                        Console.WriteLine("Verificando a conexão serial (porta identificada)");
+                        using (mo)
+                        {
+                            if
+                            (((string)mo["Description"]).Contains("LPC") && ((string)mo["Status"]).Contains("OK"))
+                            {
+                                Console.WriteLine("Verificando a conexão serial (porta identificada)");
 
-                        modificarEstadoPorta((string)mo["DeviceID"]);
-                        return;
+                                modificarEstadoPorta((string)mo["DeviceID"]);
+                                return;
+                            }
+                        }
                     }
                 }
             }

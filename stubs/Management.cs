@@ -12,7 +12,7 @@ namespace System.Management
         public ManagementException(string message) : base(message) { }
     }
 
-    public class ManagementObjectSearcher
+    public class ManagementObjectSearcher : IDisposable
     {
         private readonly string consulta;
 
@@ -21,22 +21,30 @@ namespace System.Management
             consulta = queryString;
         }
 
-        public List<ManagementObject> Get()
+        public ManagementObjectCollection Get()
         {
             if (consulta.IndexOf("Win32_SerialPort", StringComparison.OrdinalIgnoreCase) < 0)
             {
                 throw new ManagementException("Classe inválida: " + consulta);
             }
-            List<ManagementObject> portas = new List<ManagementObject>();
+            ManagementObjectCollection portas = new ManagementObjectCollection();
             foreach (string link in VelveBex.UsbNotification.listarEntradas())
             {
                 portas.Add(new ManagementObject(link));
             }
             return portas;
         }
+
+        public void Dispose() { }
     }
 
-    public class ManagementObject
+    /// <summary>As portas encontradas (descartável, como a coleção do WMI).</summary>
+    public class ManagementObjectCollection : List<ManagementObject>, IDisposable
+    {
+        public void Dispose() { Clear(); }
+    }
+
+    public class ManagementObject : IDisposable
     {
         private readonly string link;
 
@@ -58,5 +66,7 @@ namespace System.Management
                 }
             }
         }
+
+        public void Dispose() { }
     }
 }

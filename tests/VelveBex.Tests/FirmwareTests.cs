@@ -71,6 +71,29 @@ namespace VelveBex.Tests
         }
 
         [Fact]
+        public void GravacaoQueFalhaNaUnidadeCancelaEPermiteTentarDeNovo()
+        {
+            // A unidade da simulada fica noutra pasta; a que o programa vê tem uma pasta onde iria o firmware.bin.
+            using (PrisatroSimulada prisatro = new PrisatroSimulada("--media-dir", Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))))
+            using (Janela j = new Janela())
+            {
+                j.EsperarConectada();
+                AbrirArquivo(j, Arquivo("1.2.0"));
+                Janela.Esperar(() => Status(j) == "Firmware ok, aguardando atualização.", "firmware aceito");
+
+                Button atualizar = j.Controle<Button>(Tela(j), "buttonFirmwareUpdate");
+                j.Clicar(atualizar);
+                Janela.Esperar(() => Status(j).StartsWith("Atualização iniciada."), "atualização iniciada");
+                string unidade = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(Path.Combine(unidade, "\\firmware.bin"));
+                Directory.Move(unidade, Path.Combine(prisatro.PastaMidias, "NXP LPC1768"));
+                j.Responder(j.Dialogo<MsgInfo>("Foi identificado um problema"), "buttonOk");
+                Assert.Equal("Problema na atualização. Tente novamente...", Status(j));
+                Assert.True(j.Na(() => atualizar.Enabled));
+            }
+        }
+
+        [Fact]
         public void AbrirArquivoRecusaSomaInvalidaAvisaVersaoInferiorESemPrisatroNaoAtualiza()
         {
             using (PrisatroSimulada prisatro = new PrisatroSimulada("--version", "2.0.0"))

@@ -65,6 +65,22 @@ namespace VelveBex.Tests
         }
 
         [Fact]
+        public void PortaQueNaoAbriuNaoImpedeAConexaoSeguinte()
+        {
+            using (PrisatroSimulada prisatro = new PrisatroSimulada(null))
+            using (Janela j = new Janela())
+            {
+                // Uma porta da PRISATRO aparece, mas não abre como serial (um arquivo comum), e some.
+                string porta = System.IO.Path.Combine(prisatro.PastaById, "usb-NXP_LPC_USB_VCom_Port-if01");
+                System.IO.File.WriteAllText(porta, "");
+                Janela.Esperar(() => j.Na(() => Janela.Campo<string>(j.Form.conexao, "porta")) == porta, "tentativa de abrir a porta");
+                System.IO.File.Delete(porta);
+                prisatro.Iniciar();
+                j.EsperarConectada();
+            }
+        }
+
+        [Fact]
         public void FecharPedeConfirmacao()
         {
             using (new PrisatroSimulada(null))
