@@ -219,6 +219,7 @@ namespace VelveBex.Forms
             {
                 TextBox tb = e.Control as TextBox;
                 //Somente dígitos
+                tb.KeyPress -= new KeyPressEventHandler(tb_KeyPress);
                 tb.KeyPress += new KeyPressEventHandler(tb_KeyPress);
             }
         }
