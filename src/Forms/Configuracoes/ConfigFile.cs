@@ -36,6 +36,11 @@ namespace VelveBex.Forms.Configuracoes
             if (openFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 String xmlString = SerializeObjectToXML(db);
+                if (xmlString == null)
+                {
+                    iTCform.newMessageInfo("Erro", "Erro!\nNão foi possível salvar as configurações.", (int)VelveBex.Controles.MessageInfo.Type.INFO);
+                    return;
+                }
                 XmlDocument xmlDoc = new XmlDocument();
                 xmlDoc.PreserveWhitespace = true;
                 
@@ -130,8 +135,9 @@ namespace VelveBex.Forms.Configuracoes
                     return xml;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Console.WriteLine(ex.Message);
                 return null;
             }
         }
@@ -153,9 +159,14 @@ namespace VelveBex.Forms.Configuracoes
             XmlTextReader reader = new XmlTextReader(fileName);
             reader.XmlResolver = null;
             XmlDocument xmlDoc = new XmlDocument();
-            xmlDoc.Load(reader);
-            reader.Close();
-            addNode(fileName, xmlDoc);
+            try
+            {
+                xmlDoc.Load(reader);
+            }
+            finally
+            {
+                reader.Close();
+            }
         }
         
         private static void addNode(String fileName, XmlDocument xmlDoc)
